@@ -1,0 +1,111 @@
+/*
+ * Starts a multiplayer round when this collider is pressed and released without the pointer
+ * leaving in between. A fresh start, with no AktuelleRunde key saved, clears the per-player keys
+ * and sets round 1. The release then destroys the collider so it cannot be clicked again, and
+ * chains iTween callbacks. The punch-scale ends in loadGameMP, which spawns StartGameMPGO and
+ * slides the parent away, and that move ends in destroyThis.
+ */
+using System.Collections.Generic; //List
+
+public class StartGameMP : UnityEngine.MonoBehaviour {
+	
+	/***VARIABLEN***/
+	//wurde BoxCollider betätigt
+	private bool wasClicked;
+	//Sound
+	public UnityEngine.AudioClip audioFile;
+	//SpriteRenderer
+	private UnityEngine.SpriteRenderer sprRend;
+	//Sprites
+	public UnityEngine.Sprite spDefault;
+	public UnityEngine.Sprite spPressed;
+	
+	//Ziel-GameObject
+	public UnityEngine.GameObject StartGameMPGO;
+
+	/// <summary>
+	/// Looks up NextMPWortBg once by name, so the sprite swaps and the punch animation both act on
+	/// that object rather than on this one.
+	/// </summary>
+	void Start () {
+		//SpriteRenderer-Component aussuchen
+		sprRend = UnityEngine.GameObject.Find("NextMPWortBg").GetComponent<UnityEngine.SpriteRenderer>();
+	}//Ende Start()
+	
+	//Wenn reagiert wird, dann Animation
+	private void OnMouseDown () {
+		// The flag set here is what OnMouseUp requires, so a release without a prior press on this
+		// collider does nothing.
+		wasClicked = true;
+		sprRend.sprite = spPressed;
+	}//Ende OnMouseDown()
+
+	//Wenn Maus nicht mehr draufliegt
+	private void OnMouseUp () {
+
+		if (wasClicked) {
+			//Sound
+			if (UnityEngine.PlayerPrefs.GetInt("SoundAnAus")==1) {
+				// Sound plays only when SoundAnAus is exactly 1; GetInt gives 0 for a missing key,
+				// so there is no sound until the setting is saved.
+				UnityEngine.AudioSource.PlayClipAtPoint(audioFile, this.transform.position);
+			}
+			//nur wenn noch kein Key angelegt ist...
+			if (!UnityEngine.PlayerPrefs.HasKey("AktuelleRunde")) {
+				//sicherheitshalber alle Keys löschen
+				UnityEngine.PlayerPrefs.DeleteKey("Kristalle1");
+				UnityEngine.PlayerPrefs.DeleteKey("Kristalle2");
+				UnityEngine.PlayerPrefs.DeleteKey("Kristalle3");
+				UnityEngine.PlayerPrefs.DeleteKey("Kristalle4");	
+				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele1");
+				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele2");
+				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele3");
+				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele4");
+				//wird das Wort in einer neuen AktRunde gegeben?
+				UnityEngine.PlayerPrefs.SetInt("SpielerWortGegeben", 1);
+				//aktuelle Runde auf 1 stellen
+				UnityEngine.PlayerPrefs.SetInt("AktuelleRunde", 1);
+				// Saving here writes the reset at once; a round already running skips the whole
+				// block and keeps its scores.
+				UnityEngine.PlayerPrefs.Save();
+			}//Ende if-Abfrage
+			
+			/*** Starte Level ***/
+			//Boxcollider löschen
+			UnityEngine.Object.Destroy(GetComponent<UnityEngine.BoxCollider2D>());
+			//animiere Wort-Hintergrund
+			iTween.PunchScale(UnityEngine.GameObject.Find("NextMPWortBg"), iTween.Hash("y", 0.3f, "x", 0.35f, "time", 0.4f, "oncomplete", "loadGameMP", "oncompletetarget", this.gameObject));
+			//setze Sprite auf Standard zurück
+			sprRend.sprite = spDefault;
+			//setze Galgenmaennchen-Kopf wieder ein
+			iTween.MoveTo(UnityEngine.GameObject.Find("GalgenmaennchenTxt"), iTween.Hash("easetype", "easeOutElastic", "y", 5.85f, "time", 0.8f));
+		}//Ende wasClicked
+	}//Ende OnMouseUp()
+
+	//lade Multiplayer-Ziel
+	private void loadGameMP () {
+
+		//instantiate GameObject und speicher GO in Variable
+		var newStartGameMPGO = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(StartGameMPGO);
+		//Position setzen
+		newStartGameMPGO.transform.localPosition = new UnityEngine.Vector3(10f, 0f,0f);
+		//Ziel-Scene verabschiedet sich
+		iTween.MoveTo(this.transform.parent.gameObject, iTween.Hash("easetype", "easeInBack", "x", -9.35f, "time", 0.4f, "oncomplete", "destroyThis", "oncompletetarget", this.gameObject));
+
+	}//Ende loadGameMP
+
+	//lösche übergeordnetes GO
+	private void destroyThis () {
+		//übergeordnetes Ziel-GO löschen
+		UnityEngine.Object.Destroy(this.transform.parent.gameObject);
+	}//Ende destroyThis
+	
+	//Wenn Maus wegzieht ohne auszulösen
+	private void OnMouseExit () {
+		// Dragging off before release cancels the click, since OnMouseUp then sees the flag
+		// cleared.
+		wasClicked = false;
+		sprRend.sprite = spDefault;
+	}
+		
+}//Ende StartGameMP

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Prime31;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 
 public class ChooseKatMngr : MonoBehaviour {

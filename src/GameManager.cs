@@ -2058,10 +2058,10 @@ public class GameManager : MonoBehaviour {
                         }
                         string buchstabeNummer = "buchstabe" + (k + 14).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go2 = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
-                        go2.transform.localScale = new Vector3(0, 0, 0);
-                        go2.transform.SetParent(_richtigeBuchstaben.transform);
-                        iTween.ScaleTo(go2, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
+                        GameObject go3 = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                        go3.transform.localScale = new Vector3(0, 0, 0);
+                        go3.transform.SetParent(_richtigeBuchstaben.transform);
+                        iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
                         countWrong++;
                     }
                 }

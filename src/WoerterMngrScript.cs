@@ -2,6 +2,63 @@ using UnityEngine;
 
 public partial class WoerterMngrScript : MonoBehaviour
 {
+    public string[] berufeLeicht, berufeNormal, berufeSchwer;
+    public string[] comicsLeicht, comicsNormal, comicsSchwer;
+    public string[] computerLeicht, computerNormal, computerSchwer;
+    public string[] dstaedteLeicht, dstaedteNormal, dstaedteSchwer;
+    public string[] filmLeicht, filmNormal, filmSchwer;
+    public string[] fussballLeicht, fussballNormal, fussballSchwer;
+    public string[] geschichteLeicht, geschichteNormal, geschichteSchwer;
+    public string[] koerperLeicht, koerperNormal, koerperSchwer;
+    public string[] laenderLeicht, laenderNormal, laenderSchwer;
+    public string[] markenLeicht, markenNormal, markenSchwer;
+    public string[] modeLeicht, modeNormal, modeSchwer;
+    public string[] musikerLeicht, musikerNormal, musikerSchwer;
+    public string[] nahrungLeicht, nahrungNormal, nahrungSchwer;
+    public string[] namenLeicht, namenNormal, namenSchwer;
+    public string[] naturwLeicht, naturwNormal, naturwSchwer;
+    public string[] pflanzenLeicht, pflanzenNormal, pflanzenSchwer;
+    public string[] promisLeicht, promisNormal, promisSchwer;
+    public string[] religionLeicht, religionNormal, religionSchwer;
+    public string[] sportLeicht, sportNormal, sportSchwer;
+    public string[] staedteLeicht, staedteNormal, staedteSchwer;
+    public string[] suessigkeitenLeicht, suessigkeitenNormal, suessigkeitenSchwer;
+    public string[] tiereLeicht, tiereNormal, tiereSchwer;
+
+    public float geschafftProzentberufeLeicht, geschafftProzentberufeNormal, geschafftProzentberufeSchwer;
+    public float geschafftProzentcomicsLeicht, geschafftProzentcomicsNormal, geschafftProzentcomicsSchwer;
+    public float geschafftProzentcomputerLeicht, geschafftProzentcomputerNormal, geschafftProzentcomputerSchwer;
+    public float geschafftProzentdstaedteLeicht, geschafftProzentdstaedteNormal, geschafftProzentdstaedteSchwer;
+    public float geschafftProzentfilmLeicht, geschafftProzentfilmNormal, geschafftProzentfilmSchwer;
+    public float geschafftProzentfussballLeicht, geschafftProzentfussballNormal, geschafftProzentfussballSchwer;
+    public float geschafftProzentgeschichteLeicht, geschafftProzentgeschichteNormal, geschafftProzentgeschichteSchwer;
+    public float geschafftProzentkoerperLeicht, geschafftProzentkoerperNormal, geschafftProzentkoerperSchwer;
+    public float geschafftProzentlaenderLeicht, geschafftProzentlaenderNormal, geschafftProzentlaenderSchwer;
+    public float geschafftProzentmarkenLeicht, geschafftProzentmarkenNormal, geschafftProzentmarkenSchwer;
+    public float geschafftProzentmodeLeicht, geschafftProzentmodeNormal, geschafftProzentmodeSchwer;
+    public float geschafftProzentmusikerLeicht, geschafftProzentmusikerNormal, geschafftProzentmusikerSchwer;
+    public float geschafftProzentnahrungLeicht, geschafftProzentnahrungNormal, geschafftProzentnahrungSchwer;
+    public float geschafftProzentnamenLeicht, geschafftProzentnamenNormal, geschafftProzentnamenSchwer;
+    public float geschafftProzentnaturwLeicht, geschafftProzentnaturwNormal, geschafftProzentnaturwSchwer;
+    public float geschafftProzentpflanzenLeicht, geschafftProzentpflanzenNormal, geschafftProzentpflanzenSchwer;
+    public float geschafftProzentpromisLeicht, geschafftProzentpromisNormal, geschafftProzentpromisSchwer;
+    public float geschafftProzentreligionLeicht, geschafftProzentreligionNormal, geschafftProzentreligionSchwer;
+    public float geschafftProzentsportLeicht, geschafftProzentsportNormal, geschafftProzentsportSchwer;
+    public float geschafftProzentstaedteLeicht, geschafftProzentstaedteNormal, geschafftProzentstaedteSchwer;
+    public float geschafftProzentsuessigkeitenLeicht, geschafftProzentsuessigkeitenNormal, geschafftProzentsuessigkeitenSchwer;
+    public float geschafftProzenttiereLeicht, geschafftProzenttiereNormal, geschafftProzenttiereSchwer;
+
+    public GameObject Erfolg1, Erfolg2, Erfolg3, Erfolg4, Erfolg5, Erfolg6, Erfolg7, Erfolg8, Erfolg9, Erfolg10, Erfolg11,
+        Erfolg12, Erfolg13, Erfolg14, Erfolg15, Erfolg16, Erfolg17, Erfolg18, Erfolg19, Erfolg20, Erfolg21, Erfolg22;
+
+    // the index that getUebrigesWort drew, in the list left after the solved words
+    int randIndex;
+
+    public int getWortIndex()
+    {
+        return randIndex;
+    }
+
     // Start is called before the first frame update
     void Start()
     {

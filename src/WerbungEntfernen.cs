@@ -20,7 +20,21 @@ public class WerbungEntfernen : UnityEngine.MonoBehaviour {
 
 	void Start () {
 		sprRend = UnityEngine.GameObject.Find("WerbungEntfIconBg").GetComponent<UnityEngine.SpriteRenderer>();
+		//Antwort des Stores abholen
+		Prime31.GoogleIABManager.purchaseSucceededEvent += kaufErfolgreich;
 	}//Ende Start()
+
+	private void OnDestroy () {
+		Prime31.GoogleIABManager.purchaseSucceededEvent -= kaufErfolgreich;
+	}//Ende OnDestroy()
+
+	//gekauft: keine Werbung mehr
+	private void kaufErfolgreich (Prime31.GooglePurchase kauf) {
+		if (kauf.productId == "talvorix.hangmanes2.noads") {
+			UnityEngine.PlayerPrefs.SetInt("NoAds", 1);
+			UnityEngine.PlayerPrefs.Save();
+		}
+	}//Ende kaufErfolgreich()
 	
 	//Wenn reagiert wird, dann Animation
 	private void OnMouseDown () {

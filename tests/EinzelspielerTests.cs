@@ -17,6 +17,9 @@ public class EinzelspielerTests : Spiel {
 		Assert.Null (GameObject.Find ("BGIconKoerper"));
 		Assert.Null (GameObject.Find ("BGIconLaender"));
 		Assert.NotNull (GameObject.Find ("BGIconMarken"));
+		Assert.Contains ("AdMob: destroyBanner", Befehl ("click ZurueckKategorie"));
+		Assert.Null (GameObject.Find ("ChooseKategorie(Clone)"));
+		Assert.NotNull (GameObject.Find ("SpielenBtn"));
 	}
 
 	[Fact]

@@ -68,7 +68,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				// position just used. That position counts from the start of the reduced copy, not
 				// of berufeLeicht. ToArray builds a throwaway array only to read its length, which
 				// equals the copy's Count.
-				randIndex = Random.Range (0, berufeLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, berufeLeichtTemp.ToArray ().Length);
 
 				// This indexer throws ArgumentOutOfRangeException on an empty copy. No branch
 				// tests the count, so the early return on the completion field is the only guard
@@ -105,7 +105,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The draw happens after all removals, so it can only land on a word still present
 				// in the copy.
-				randIndex = Random.Range (0, berufeNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, berufeNormalTemp.ToArray ().Length);
 
 				// This assignment is the branch's only effect on the result. Control then skips
 				// every other branch and goes straight to the final return.
@@ -139,7 +139,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace the copy has 10 entries when its length is read here.
-				randIndex = Random.Range (0, berufeSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, berufeSchwerTemp.ToArray ().Length);
 
 				geheimesWort = berufeSchwerTemp [randIndex];
 			}
@@ -174,7 +174,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex is overwritten on every pick that reaches this step, whatever the
 				// topic.
-				randIndex = Random.Range (0, comicsLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, comicsLeichtTemp.ToArray ().Length);
 
 				geheimesWort = comicsLeichtTemp [randIndex];
 
@@ -199,7 +199,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, comicsNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, comicsNormalTemp.ToArray ().Length);
 
 				// A list with one word left still reaches this step, and that word's position in
 				// the copy must equal randIndex for it to be chosen.
@@ -228,7 +228,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The length is read after removal, so the range passed to Random.Range shrinks as
 				// more words are solved.
-				randIndex = Random.Range (0, comicsSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, comicsSchwerTemp.ToArray ().Length);
 
 				geheimesWort = comicsSchwerTemp [randIndex];
 			}
@@ -262,7 +262,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// With computerLeicht at 8 words and "5" stored, the copy holds 7 words when its
 				// length is taken here.
-				randIndex = Random.Range (0, computerLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, computerLeichtTemp.ToArray ().Length);
 
 				// The pick is read from the copy, never from computerLeicht, so a removed word
 				// cannot come back through this index.
@@ -289,7 +289,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, computerNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, computerNormalTemp.ToArray ().Length);
 
 				// The result is a word from computerNormal that is not at any stored position.
 				geheimesWort = computerNormalTemp [randIndex];
@@ -315,7 +315,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, computerSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, computerSchwerTemp.ToArray ().Length);
 
 				// The last Computer branch. After it the chain continues to the next topic only
 				// when kategorie did not match.
@@ -350,7 +350,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 4 words remain when the length is read.
-				randIndex = Random.Range (0, dstaedteLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, dstaedteLeichtTemp.ToArray ().Length);
 
 				geheimesWort = dstaedteLeichtTemp [randIndex];
 
@@ -377,7 +377,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex is set before the read on the next line. A member reading randIndex
 				// later sees this reduced-copy position.
-				randIndex = Random.Range (0, dstaedteNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, dstaedteNormalTemp.ToArray ().Length);
 
 				geheimesWort = dstaedteNormalTemp [randIndex];
 
@@ -401,7 +401,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, dstaedteSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, dstaedteSchwerTemp.ToArray ().Length);
 
 				// Assigning here leaves geheimesWort as a word from the DStaedte schwer list for
 				// the final return.
@@ -435,7 +435,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// After that trace the copy has 3 entries: the original words 1, 3 and 5.
-				randIndex = Random.Range (0, filmLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, filmLeichtTemp.ToArray ().Length);
 
 				geheimesWort = filmLeichtTemp [randIndex];
 
@@ -462,7 +462,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The draw sees only the words left after every stored position has been applied.
-				randIndex = Random.Range (0, filmNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, filmNormalTemp.ToArray ().Length);
 
 				geheimesWort = filmNormalTemp [randIndex];
 
@@ -486,7 +486,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, filmSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, filmSchwerTemp.ToArray ().Length);
 
 				// The chosen word goes back unchanged through geheimesWort.
 				geheimesWort = filmSchwerTemp [randIndex];
@@ -520,7 +520,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The length is taken from the reduced copy, so solved words take no part in the
 				// draw.
-				randIndex = Random.Range (0, fussballLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, fussballLeichtTemp.ToArray ().Length);
 
 				geheimesWort = fussballLeichtTemp [randIndex];
 
@@ -547,7 +547,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// With fussballNormal at 9 words and four valid stored positions, the copy has 5
 				// entries when its length is read.
-				randIndex = Random.Range (0, fussballNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, fussballNormalTemp.ToArray ().Length);
 
 				geheimesWort = fussballNormalTemp [randIndex];
 
@@ -572,7 +572,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, fussballSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, fussballSchwerTemp.ToArray ().Length);
 
 				// The last Fussball assignment. The next branch tests a different topic string.
 				geheimesWort = fussballSchwerTemp [randIndex];
@@ -607,7 +607,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex stays a reduced-copy position. Use it with geschichteLeicht only when
 				// no words have been removed.
-				randIndex = Random.Range (0, geschichteLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, geschichteLeichtTemp.ToArray ().Length);
 
 				geheimesWort = geschichteLeichtTemp [randIndex];
 
@@ -633,7 +633,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The draw happens after all removals from "geschaffteWorteGeschichteNormal".
-				randIndex = Random.Range (0, geschichteNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, geschichteNormalTemp.ToArray ().Length);
 
 				geheimesWort = geschichteNormalTemp [randIndex];
 
@@ -658,7 +658,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, geschichteSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, geschichteSchwerTemp.ToArray ().Length);
 
 				// In that trace the word comes from the 5 middle entries of the original list.
 				geheimesWort = geschichteSchwerTemp [randIndex];
@@ -692,7 +692,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The length after removal feeds the draw. A copy reduced to one word still
 				// reaches the indexer below.
-				randIndex = Random.Range (0, koerperLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, koerperLeichtTemp.ToArray ().Length);
 
 				geheimesWort = koerperLeichtTemp [randIndex];
 
@@ -718,7 +718,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, koerperNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, koerperNormalTemp.ToArray ().Length);
 
 				geheimesWort = koerperNormalTemp [randIndex];
 
@@ -741,7 +741,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, koerperSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, koerperSchwerTemp.ToArray ().Length);
 
 				// The word read here comes from the schwer copy after removals.
 				geheimesWort = koerperSchwerTemp [randIndex];
@@ -773,7 +773,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace the copy holds 3 words at this point.
-				randIndex = Random.Range (0, laenderLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, laenderLeichtTemp.ToArray ().Length);
 
 				geheimesWort = laenderLeichtTemp [randIndex];
 
@@ -799,7 +799,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// randIndex is overwritten again, replacing the value from any earlier topic.
-				randIndex = Random.Range (0, laenderNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, laenderNormalTemp.ToArray ().Length);
 
 				geheimesWort = laenderNormalTemp [randIndex];
 
@@ -822,7 +822,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, laenderSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, laenderSchwerTemp.ToArray ().Length);
 
 				// The chosen word is handed to the final return.
 				geheimesWort = laenderSchwerTemp [randIndex];
@@ -854,7 +854,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace the copy's length is 3 here.
-				randIndex = Random.Range (0, markenLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, markenLeichtTemp.ToArray ().Length);
 
 				geheimesWort = markenLeichtTemp [randIndex];
 
@@ -879,7 +879,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, markenNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, markenNormalTemp.ToArray ().Length);
 
 				geheimesWort = markenNormalTemp [randIndex];
 
@@ -903,7 +903,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, markenSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, markenSchwerTemp.ToArray ().Length);
 
 				// The last Marken assignment.
 				geheimesWort = markenSchwerTemp [randIndex];
@@ -936,7 +936,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// Taken from the reduced copy, like every branch.
-				randIndex = Random.Range (0, modeLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, modeLeichtTemp.ToArray ().Length);
 
 				geheimesWort = modeLeichtTemp [randIndex];
 
@@ -961,7 +961,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, modeNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, modeNormalTemp.ToArray ().Length);
 
 				geheimesWort = modeNormalTemp [randIndex];
 
@@ -984,7 +984,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, modeSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, modeSchwerTemp.ToArray ().Length);
 
 				// The Mode schwer word becomes the result.
 				geheimesWort = modeSchwerTemp [randIndex];
@@ -1016,7 +1016,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// With that saved value the copy has 7 entries here.
-				randIndex = Random.Range (0, musikerLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, musikerLeichtTemp.ToArray ().Length);
 
 				geheimesWort = musikerLeichtTemp [randIndex];
 
@@ -1041,7 +1041,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, musikerNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, musikerNormalTemp.ToArray ().Length);
 
 				geheimesWort = musikerNormalTemp [randIndex];
 
@@ -1065,7 +1065,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, musikerSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, musikerSchwerTemp.ToArray ().Length);
 
 				// The Musiker schwer pick.
 				geheimesWort = musikerSchwerTemp [randIndex];
@@ -1098,7 +1098,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 3 words remain for the draw.
-				randIndex = Random.Range (0, nahrungLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, nahrungLeichtTemp.ToArray ().Length);
 
 				geheimesWort = nahrungLeichtTemp [randIndex];
 
@@ -1123,7 +1123,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, nahrungNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, nahrungNormalTemp.ToArray ().Length);
 
 				geheimesWort = nahrungNormalTemp [randIndex];
 
@@ -1146,7 +1146,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, nahrungSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, nahrungSchwerTemp.ToArray ().Length);
 
 				// The Nahrung schwer word becomes the result.
 				geheimesWort = nahrungSchwerTemp [randIndex];
@@ -1178,7 +1178,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The length of the reduced copy is read here.
-				randIndex = Random.Range (0, namenLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, namenLeichtTemp.ToArray ().Length);
 
 				geheimesWort = namenLeichtTemp [randIndex];
 
@@ -1202,7 +1202,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, namenNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, namenNormalTemp.ToArray ().Length);
 
 				geheimesWort = namenNormalTemp [randIndex];
 
@@ -1225,7 +1225,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, namenSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, namenSchwerTemp.ToArray ().Length);
 
 				// The Namen schwer pick.
 				geheimesWort = namenSchwerTemp [randIndex];
@@ -1259,7 +1259,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 2 words remain here.
-				randIndex = Random.Range (0, naturwLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, naturwLeichtTemp.ToArray ().Length);
 
 				geheimesWort = naturwLeichtTemp [randIndex];
 
@@ -1283,7 +1283,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, naturwNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, naturwNormalTemp.ToArray ().Length);
 
 				geheimesWort = naturwNormalTemp [randIndex];
 
@@ -1306,7 +1306,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, naturwSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, naturwSchwerTemp.ToArray ().Length);
 
 				// The last Naturwissenschaften assignment.
 				geheimesWort = naturwSchwerTemp [randIndex];
@@ -1340,7 +1340,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The length is read after every stored Pflanzen position has been removed.
-				randIndex = Random.Range (0, pflanzenLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, pflanzenLeichtTemp.ToArray ().Length);
 
 				geheimesWort = pflanzenLeichtTemp [randIndex];
 
@@ -1365,7 +1365,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The draw for Pflanzen normal takes place on the reduced copy.
-				randIndex = Random.Range (0, pflanzenNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, pflanzenNormalTemp.ToArray ().Length);
 
 				geheimesWort = pflanzenNormalTemp [randIndex];
 
@@ -1387,7 +1387,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, pflanzenSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, pflanzenSchwerTemp.ToArray ().Length);
 
 				// The Pflanzen schwer word becomes the result.
 				geheimesWort = pflanzenSchwerTemp [randIndex];
@@ -1419,7 +1419,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, promisLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, promisLeichtTemp.ToArray ().Length);
 
 				geheimesWort = promisLeichtTemp [randIndex];
 
@@ -1444,7 +1444,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, promisNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, promisNormalTemp.ToArray ().Length);
 
 				geheimesWort = promisNormalTemp [randIndex];
 
@@ -1467,7 +1467,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, promisSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, promisSchwerTemp.ToArray ().Length);
 
 				// The Promis schwer pick.
 				geheimesWort = promisSchwerTemp [randIndex];
@@ -1499,7 +1499,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, religionLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, religionLeichtTemp.ToArray ().Length);
 
 				geheimesWort = religionLeichtTemp [randIndex];
 
@@ -1522,7 +1522,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, religionNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, religionNormalTemp.ToArray ().Length);
 
 				geheimesWort = religionNormalTemp [randIndex];
 
@@ -1545,7 +1545,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, religionSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, religionSchwerTemp.ToArray ().Length);
 
 				// The Religion schwer pick.
 				geheimesWort = religionSchwerTemp [randIndex];
@@ -1577,7 +1577,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 2 words remain for the draw.
-				randIndex = Random.Range (0, sportLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, sportLeichtTemp.ToArray ().Length);
 
 				geheimesWort = sportLeichtTemp [randIndex];
 
@@ -1600,7 +1600,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, sportNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, sportNormalTemp.ToArray ().Length);
 
 				geheimesWort = sportNormalTemp [randIndex];
 
@@ -1622,7 +1622,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, sportSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, sportSchwerTemp.ToArray ().Length);
 
 				// The Sport schwer pick.
 				geheimesWort = sportSchwerTemp [randIndex];
@@ -1653,7 +1653,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, staedteLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, staedteLeichtTemp.ToArray ().Length);
 
 				geheimesWort = staedteLeichtTemp [randIndex];
 
@@ -1677,7 +1677,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, staedteNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, staedteNormalTemp.ToArray ().Length);
 
 				geheimesWort = staedteNormalTemp [randIndex];
 
@@ -1699,7 +1699,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, staedteSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, staedteSchwerTemp.ToArray ().Length);
 
 				// The Staedte schwer pick.
 				geheimesWort = staedteSchwerTemp [randIndex];
@@ -1731,7 +1731,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 3 words remain here.
-				randIndex = Random.Range (0, suessigkeitenLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, suessigkeitenLeichtTemp.ToArray ().Length);
 
 				geheimesWort = suessigkeitenLeichtTemp [randIndex];
 
@@ -1753,7 +1753,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, suessigkeitenNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, suessigkeitenNormalTemp.ToArray ().Length);
 
 				geheimesWort = suessigkeitenNormalTemp [randIndex];
 
@@ -1775,7 +1775,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, suessigkeitenSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, suessigkeitenSchwerTemp.ToArray ().Length);
 
 				// The Suessigkeiten schwer pick.
 				geheimesWort = suessigkeitenSchwerTemp [randIndex];
@@ -1808,7 +1808,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace one word remains, so the length read here is 1.
-				randIndex = Random.Range (0, tiereLeichtTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, tiereLeichtTemp.ToArray ().Length);
 
 				geheimesWort = tiereLeichtTemp [randIndex];
 
@@ -1832,7 +1832,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, tiereNormalTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, tiereNormalTemp.ToArray ().Length);
 
 				geheimesWort = tiereNormalTemp [randIndex];
 
@@ -1854,7 +1854,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, tiereSchwerTemp.ToArray ().Length - 1);
+				randIndex = Random.Range (0, tiereSchwerTemp.ToArray ().Length);
 
 				// The last assignment in the chain.
 				geheimesWort = tiereSchwerTemp [randIndex];

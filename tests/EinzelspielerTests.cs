@@ -98,16 +98,17 @@ public class EinzelspielerTests : Spiel {
 
 	[Fact]
 	public void ZweiWoerterNutzenBeideZeilen () {
-		// of the last two Comics words the first is drawn: "Jane Foster"
+		// one of the last two Comics words is drawn, each of two words; the second row starts at 14
 		Starte (Geschafft ("geschaffteWorteComicsLeicht", 58));
 		Befehl ("click SpielenBtn", "click KatComics", "click Leicht");
-		Assert.Equal ("Jane Foster", Wort);
-		Assert.NotNull (GameObject.Find ("Fragezeichen4"));
-		Assert.Null (GameObject.Find ("Fragezeichen5"));
-		Assert.NotNull (GameObject.Find ("Fragezeichen19"));
-		Assert.Null (GameObject.Find ("Fragezeichen20"));
+		Assert.Contains (Wort, new[] { "Jane Foster", "Detective Conan" });
+		string[] teile = Wort.Split (' ');
+		Assert.NotNull (GameObject.Find ("Fragezeichen" + teile[0].Length));
+		Assert.Null (GameObject.Find ("Fragezeichen" + (teile[0].Length + 1)));
+		Assert.NotNull (GameObject.Find ("Fragezeichen" + (13 + teile[1].Length)));
+		Assert.Null (GameObject.Find ("Fragezeichen" + (14 + teile[1].Length)));
 		Errate ();
-		Assert.Equal (20 * 11, PlayerPrefs.GetInt ("Kristalle"));
+		Assert.Equal (20 * (teile[0].Length + teile[1].Length + 1), PlayerPrefs.GetInt ("Kristalle"));
 		Assert.NotNull (GameObject.Find ("Gewonnen(Clone)"));
 	}
 

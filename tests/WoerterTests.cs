@@ -16,6 +16,10 @@ public class WoerterTests : Spiel {
 			// the index counts in the list that is left
 			Assert.Equal (wort, w.tiereSchwer[w.getWortIndex () + 2]);
 		}
+		// of the two Berufe words left, the last one is drawn too
+		PlayerPrefs.SetString ("geschaffteWorteBerufeLeicht", string.Join (",", Enumerable.Repeat ("0", 57)));
+		w.SetUebrigeWorteKat ();
+		Assert.Contains (w.berufeLeicht[58], Enumerable.Range (0, 100).Select (i => w.getUebrigesWort ("Berufe", "einfach")));
 	}
 
 	[Fact]

@@ -248,7 +248,7 @@ public class GameManager : MonoBehaviour {
                         
                         string buchstabeNummer = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go = new GameObject();
+                        GameObject go = null;
                         if (s == "a") {
                             go = _buchstaben[0];
                         } else if (s == "b") {
@@ -330,7 +330,7 @@ public class GameManager : MonoBehaviour {
                             
                             string buchstabeNummer = "buchstabe" + (i + 14).ToString();
                             Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                            GameObject go = new GameObject();
+                            GameObject go = null;
                             if (s == "a") {
                                 go = _buchstaben[0];
                             } else if (s == "b") {
@@ -421,7 +421,7 @@ public class GameManager : MonoBehaviour {
                         
                         string buchstabeNummer = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go = new GameObject();
+                        GameObject go = null;
                         if (s == "a") {
                             go = _buchstaben[0];
                         } else if (s == "b") {
@@ -1912,7 +1912,7 @@ public class GameManager : MonoBehaviour {
                 int countWrong = 0;
                 for (int i = 0; i < gesuchtesWortArr[0].Length; i++) {
                     if (System.Array.IndexOf(indexGeschafft1, i) == -1) {
-                        GameObject go = new GameObject();
+                        GameObject go = null;
                         if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "a") {
                             go = _buchstaben[0];
                         } else if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "b") {
@@ -1981,7 +1981,7 @@ public class GameManager : MonoBehaviour {
 
                         string buchstabeNummer = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go3 = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                        GameObject go3 = go != null ? (GameObject)Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
                         go3.transform.localScale = new Vector3(0, 0, 0);
                         go3.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -1990,7 +1990,7 @@ public class GameManager : MonoBehaviour {
                 }
                 for (int k = 0; k < gesuchtesWortArr[1].Length; k++) {
                     if (System.Array.IndexOf(indexGeschafft2, k) == -1) {
-                        GameObject go = new GameObject();
+                        GameObject go = null;
                         if (gesuchtesWortArr[1].ToCharArray()[k].ToString().ToLower() == "a") {
                             go = _buchstaben[0];
                         } else if (gesuchtesWortArr[1].ToCharArray()[k].ToString().ToLower() == "b") {
@@ -2058,7 +2058,7 @@ public class GameManager : MonoBehaviour {
                         }
                         string buchstabeNummer = "buchstabe" + (k + 14).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go3 = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                        GameObject go3 = go != null ? (GameObject)Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
                         go3.transform.localScale = new Vector3(0, 0, 0);
                         go3.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -2069,7 +2069,7 @@ public class GameManager : MonoBehaviour {
                 int countWrong = 0;
                 for (int i = 0; i < gesuchtesWortArr[0].Length; i++) {
                     if (System.Array.IndexOf(indexGeschafft1, i) == -1) {
-                        GameObject go = new GameObject();
+                        GameObject go = null;
                         if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "a") {
                             go = _buchstaben[0];
                         } else if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "b") {
@@ -2137,7 +2137,7 @@ public class GameManager : MonoBehaviour {
                         }
                         string buchstabeNummer = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go3 = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                        GameObject go3 = go != null ? (GameObject)Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
                         go3.transform.localScale = new Vector3(0, 0, 0);
                         go3.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));

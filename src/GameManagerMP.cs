@@ -267,7 +267,7 @@ public class GameManagerMP : MonoBehaviour
 
 						string ziel = "buchstabe" + (i + 1).ToString();
 						Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-						GameObject buchstaben = new GameObject();
+						GameObject buchstaben = null;
                         if (s == "a") {
 							buchstaben = _buchstaben[0];
 						} else if (s == "b") {
@@ -361,7 +361,7 @@ public class GameManagerMP : MonoBehaviour
 
 							string ziel = "buchstabe" + (i + 14).ToString();
 							Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-							GameObject buchstaben = new GameObject();
+							GameObject buchstaben = null;
 							if (s == "a") {
 								buchstaben = _buchstaben[0];
 							} else if (s == "b") {
@@ -468,7 +468,7 @@ public class GameManagerMP : MonoBehaviour
 
 						string ziel = "buchstabe" + (i + 1).ToString();
 						Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-						GameObject buchstaben = new GameObject();
+						GameObject buchstaben = null;
 						if (s == "a") {
 							buchstaben = _buchstaben[0];
 						} else if (s == "b") {
@@ -849,7 +849,7 @@ public class GameManagerMP : MonoBehaviour
                 {
                     if (System.Array.IndexOf(indexGeschafft1, i) == -1)
                     {
-                        GameObject buchstaben = new GameObject();
+                        GameObject buchstaben = null;
                         if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "a") {
 							buchstaben = _buchstaben[0];
 						} else if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "b") {
@@ -918,7 +918,7 @@ public class GameManagerMP : MonoBehaviour
 
                         string ziel = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject;
+                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject : new GameObject();
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
@@ -931,7 +931,7 @@ public class GameManagerMP : MonoBehaviour
                 {
                     if (System.Array.IndexOf(indexGeschafft2, i) == -1)
                     {
-                        GameObject buchstaben = new GameObject();
+                        GameObject buchstaben = null;
                         if (gesuchtesWortArr[1].ToCharArray()[i].ToString().ToLower() == "a") {
 							buchstaben = _buchstaben[0];
 						} else if (gesuchtesWortArr[1].ToCharArray()[i].ToString().ToLower() == "b") {
@@ -1000,7 +1000,7 @@ public class GameManagerMP : MonoBehaviour
 
                         string ziel = "buchstabe" + (i + 14).ToString();
                         Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject;
+                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject : new GameObject();
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
@@ -1016,7 +1016,7 @@ public class GameManagerMP : MonoBehaviour
                 {
                     if (System.Array.IndexOf(indexGeschafft1, i) == -1)
                     {
-                        GameObject buchstaben = new GameObject();
+                        GameObject buchstaben = null;
                         if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "a") {
 							buchstaben = _buchstaben[0];
 						} else if (gesuchtesWortArr[0].ToCharArray()[i].ToString().ToLower() == "b") {
@@ -1085,7 +1085,7 @@ public class GameManagerMP : MonoBehaviour
 
                         string ziel = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject;
+                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject : new GameObject();
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 

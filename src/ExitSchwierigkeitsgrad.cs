@@ -423,7 +423,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.tiereSchwer.Length;
             break;
         default:
-            Instantiate(Kategorien[0]);
+            Instantiate(Kategorien[0]).transform.SetParent(transform.parent);
             break;
         }
         spielskatLeichtProz = (float)spielskatLeicht / (float)spielskatLeichtGesamt;

@@ -66,9 +66,8 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex is a member, not a local, so after the return it still holds the
 				// position just used. That position counts from the start of the reduced copy, not
-				// of berufeLeicht. ToArray builds a throwaway array only to read its length, which
-				// equals the copy's Count.
-				randIndex = Random.Range (0, berufeLeichtTemp.ToArray ().Length);
+				// of berufeLeicht.
+				randIndex = Random.Range (0, berufeLeichtTemp.Count);
 
 				// This indexer throws ArgumentOutOfRangeException on an empty copy. No branch
 				// tests the count, so the early return on the completion field is the only guard
@@ -105,7 +104,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The draw happens after all removals, so it can only land on a word still present
 				// in the copy.
-				randIndex = Random.Range (0, berufeNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, berufeNormalTemp.Count);
 
 				// This assignment is the branch's only effect on the result. Control then skips
 				// every other branch and goes straight to the final return.
@@ -138,8 +137,8 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				// In that trace the copy has 10 entries when its length is read here.
-				randIndex = Random.Range (0, berufeSchwerTemp.ToArray ().Length);
+				// In that trace the copy has 10 entries when its count is read here.
+				randIndex = Random.Range (0, berufeSchwerTemp.Count);
 
 				geheimesWort = berufeSchwerTemp [randIndex];
 			}
@@ -174,7 +173,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex is overwritten on every pick that reaches this step, whatever the
 				// topic.
-				randIndex = Random.Range (0, comicsLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, comicsLeichtTemp.Count);
 
 				geheimesWort = comicsLeichtTemp [randIndex];
 
@@ -199,7 +198,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, comicsNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, comicsNormalTemp.Count);
 
 				// A list with one word left still reaches this step, and that word's position in
 				// the copy must equal randIndex for it to be chosen.
@@ -228,7 +227,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The length is read after removal, so the range passed to Random.Range shrinks as
 				// more words are solved.
-				randIndex = Random.Range (0, comicsSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, comicsSchwerTemp.Count);
 
 				geheimesWort = comicsSchwerTemp [randIndex];
 			}
@@ -262,7 +261,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// With computerLeicht at 8 words and "5" stored, the copy holds 7 words when its
 				// length is taken here.
-				randIndex = Random.Range (0, computerLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, computerLeichtTemp.Count);
 
 				// The pick is read from the copy, never from computerLeicht, so a removed word
 				// cannot come back through this index.
@@ -289,7 +288,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, computerNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, computerNormalTemp.Count);
 
 				// The result is a word from computerNormal that is not at any stored position.
 				geheimesWort = computerNormalTemp [randIndex];
@@ -315,7 +314,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, computerSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, computerSchwerTemp.Count);
 
 				// The last Computer branch. After it the chain continues to the next topic only
 				// when kategorie did not match.
@@ -350,7 +349,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 4 words remain when the length is read.
-				randIndex = Random.Range (0, dstaedteLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, dstaedteLeichtTemp.Count);
 
 				geheimesWort = dstaedteLeichtTemp [randIndex];
 
@@ -377,7 +376,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex is set before the read on the next line. A member reading randIndex
 				// later sees this reduced-copy position.
-				randIndex = Random.Range (0, dstaedteNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, dstaedteNormalTemp.Count);
 
 				geheimesWort = dstaedteNormalTemp [randIndex];
 
@@ -401,7 +400,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, dstaedteSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, dstaedteSchwerTemp.Count);
 
 				// Assigning here leaves geheimesWort as a word from the DStaedte schwer list for
 				// the final return.
@@ -435,7 +434,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// After that trace the copy has 3 entries: the original words 1, 3 and 5.
-				randIndex = Random.Range (0, filmLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, filmLeichtTemp.Count);
 
 				geheimesWort = filmLeichtTemp [randIndex];
 
@@ -462,7 +461,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The draw sees only the words left after every stored position has been applied.
-				randIndex = Random.Range (0, filmNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, filmNormalTemp.Count);
 
 				geheimesWort = filmNormalTemp [randIndex];
 
@@ -486,7 +485,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, filmSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, filmSchwerTemp.Count);
 
 				// The chosen word goes back unchanged through geheimesWort.
 				geheimesWort = filmSchwerTemp [randIndex];
@@ -520,7 +519,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The length is taken from the reduced copy, so solved words take no part in the
 				// draw.
-				randIndex = Random.Range (0, fussballLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, fussballLeichtTemp.Count);
 
 				geheimesWort = fussballLeichtTemp [randIndex];
 
@@ -546,8 +545,8 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// With fussballNormal at 9 words and four valid stored positions, the copy has 5
-				// entries when its length is read.
-				randIndex = Random.Range (0, fussballNormalTemp.ToArray ().Length);
+				// entries when its count is read.
+				randIndex = Random.Range (0, fussballNormalTemp.Count);
 
 				geheimesWort = fussballNormalTemp [randIndex];
 
@@ -572,7 +571,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, fussballSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, fussballSchwerTemp.Count);
 
 				// The last Fussball assignment. The next branch tests a different topic string.
 				geheimesWort = fussballSchwerTemp [randIndex];
@@ -607,7 +606,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// randIndex stays a reduced-copy position. Use it with geschichteLeicht only when
 				// no words have been removed.
-				randIndex = Random.Range (0, geschichteLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, geschichteLeichtTemp.Count);
 
 				geheimesWort = geschichteLeichtTemp [randIndex];
 
@@ -633,7 +632,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The draw happens after all removals from "geschaffteWorteGeschichteNormal".
-				randIndex = Random.Range (0, geschichteNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, geschichteNormalTemp.Count);
 
 				geheimesWort = geschichteNormalTemp [randIndex];
 
@@ -658,7 +657,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, geschichteSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, geschichteSchwerTemp.Count);
 
 				// In that trace the word comes from the 5 middle entries of the original list.
 				geheimesWort = geschichteSchwerTemp [randIndex];
@@ -692,7 +691,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				// The length after removal feeds the draw. A copy reduced to one word still
 				// reaches the indexer below.
-				randIndex = Random.Range (0, koerperLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, koerperLeichtTemp.Count);
 
 				geheimesWort = koerperLeichtTemp [randIndex];
 
@@ -718,7 +717,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, koerperNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, koerperNormalTemp.Count);
 
 				geheimesWort = koerperNormalTemp [randIndex];
 
@@ -741,7 +740,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, koerperSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, koerperSchwerTemp.Count);
 
 				// The word read here comes from the schwer copy after removals.
 				geheimesWort = koerperSchwerTemp [randIndex];
@@ -773,7 +772,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace the copy holds 3 words at this point.
-				randIndex = Random.Range (0, laenderLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, laenderLeichtTemp.Count);
 
 				geheimesWort = laenderLeichtTemp [randIndex];
 
@@ -799,7 +798,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// randIndex is overwritten again, replacing the value from any earlier topic.
-				randIndex = Random.Range (0, laenderNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, laenderNormalTemp.Count);
 
 				geheimesWort = laenderNormalTemp [randIndex];
 
@@ -822,7 +821,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, laenderSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, laenderSchwerTemp.Count);
 
 				// The chosen word is handed to the final return.
 				geheimesWort = laenderSchwerTemp [randIndex];
@@ -854,7 +853,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace the copy's length is 3 here.
-				randIndex = Random.Range (0, markenLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, markenLeichtTemp.Count);
 
 				geheimesWort = markenLeichtTemp [randIndex];
 
@@ -879,7 +878,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, markenNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, markenNormalTemp.Count);
 
 				geheimesWort = markenNormalTemp [randIndex];
 
@@ -903,7 +902,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, markenSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, markenSchwerTemp.Count);
 
 				// The last Marken assignment.
 				geheimesWort = markenSchwerTemp [randIndex];
@@ -936,7 +935,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// Taken from the reduced copy, like every branch.
-				randIndex = Random.Range (0, modeLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, modeLeichtTemp.Count);
 
 				geheimesWort = modeLeichtTemp [randIndex];
 
@@ -961,7 +960,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, modeNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, modeNormalTemp.Count);
 
 				geheimesWort = modeNormalTemp [randIndex];
 
@@ -984,7 +983,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, modeSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, modeSchwerTemp.Count);
 
 				// The Mode schwer word becomes the result.
 				geheimesWort = modeSchwerTemp [randIndex];
@@ -1016,7 +1015,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// With that saved value the copy has 7 entries here.
-				randIndex = Random.Range (0, musikerLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, musikerLeichtTemp.Count);
 
 				geheimesWort = musikerLeichtTemp [randIndex];
 
@@ -1041,7 +1040,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, musikerNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, musikerNormalTemp.Count);
 
 				geheimesWort = musikerNormalTemp [randIndex];
 
@@ -1065,7 +1064,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, musikerSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, musikerSchwerTemp.Count);
 
 				// The Musiker schwer pick.
 				geheimesWort = musikerSchwerTemp [randIndex];
@@ -1098,7 +1097,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 3 words remain for the draw.
-				randIndex = Random.Range (0, nahrungLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, nahrungLeichtTemp.Count);
 
 				geheimesWort = nahrungLeichtTemp [randIndex];
 
@@ -1123,7 +1122,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, nahrungNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, nahrungNormalTemp.Count);
 
 				geheimesWort = nahrungNormalTemp [randIndex];
 
@@ -1146,7 +1145,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, nahrungSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, nahrungSchwerTemp.Count);
 
 				// The Nahrung schwer word becomes the result.
 				geheimesWort = nahrungSchwerTemp [randIndex];
@@ -1178,7 +1177,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The length of the reduced copy is read here.
-				randIndex = Random.Range (0, namenLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, namenLeichtTemp.Count);
 
 				geheimesWort = namenLeichtTemp [randIndex];
 
@@ -1202,7 +1201,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, namenNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, namenNormalTemp.Count);
 
 				geheimesWort = namenNormalTemp [randIndex];
 
@@ -1225,7 +1224,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, namenSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, namenSchwerTemp.Count);
 
 				// The Namen schwer pick.
 				geheimesWort = namenSchwerTemp [randIndex];
@@ -1259,7 +1258,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 2 words remain here.
-				randIndex = Random.Range (0, naturwLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, naturwLeichtTemp.Count);
 
 				geheimesWort = naturwLeichtTemp [randIndex];
 
@@ -1283,7 +1282,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, naturwNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, naturwNormalTemp.Count);
 
 				geheimesWort = naturwNormalTemp [randIndex];
 
@@ -1306,7 +1305,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, naturwSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, naturwSchwerTemp.Count);
 
 				// The last Naturwissenschaften assignment.
 				geheimesWort = naturwSchwerTemp [randIndex];
@@ -1340,7 +1339,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The length is read after every stored Pflanzen position has been removed.
-				randIndex = Random.Range (0, pflanzenLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, pflanzenLeichtTemp.Count);
 
 				geheimesWort = pflanzenLeichtTemp [randIndex];
 
@@ -1365,7 +1364,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// The draw for Pflanzen normal takes place on the reduced copy.
-				randIndex = Random.Range (0, pflanzenNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, pflanzenNormalTemp.Count);
 
 				geheimesWort = pflanzenNormalTemp [randIndex];
 
@@ -1387,7 +1386,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, pflanzenSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, pflanzenSchwerTemp.Count);
 
 				// The Pflanzen schwer word becomes the result.
 				geheimesWort = pflanzenSchwerTemp [randIndex];
@@ -1419,7 +1418,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, promisLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, promisLeichtTemp.Count);
 
 				geheimesWort = promisLeichtTemp [randIndex];
 
@@ -1444,7 +1443,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, promisNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, promisNormalTemp.Count);
 
 				geheimesWort = promisNormalTemp [randIndex];
 
@@ -1467,7 +1466,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, promisSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, promisSchwerTemp.Count);
 
 				// The Promis schwer pick.
 				geheimesWort = promisSchwerTemp [randIndex];
@@ -1499,7 +1498,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, religionLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, religionLeichtTemp.Count);
 
 				geheimesWort = religionLeichtTemp [randIndex];
 
@@ -1522,7 +1521,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, religionNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, religionNormalTemp.Count);
 
 				geheimesWort = religionNormalTemp [randIndex];
 
@@ -1545,7 +1544,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, religionSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, religionSchwerTemp.Count);
 
 				// The Religion schwer pick.
 				geheimesWort = religionSchwerTemp [randIndex];
@@ -1577,7 +1576,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 2 words remain for the draw.
-				randIndex = Random.Range (0, sportLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, sportLeichtTemp.Count);
 
 				geheimesWort = sportLeichtTemp [randIndex];
 
@@ -1600,7 +1599,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, sportNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, sportNormalTemp.Count);
 
 				geheimesWort = sportNormalTemp [randIndex];
 
@@ -1622,7 +1621,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, sportSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, sportSchwerTemp.Count);
 
 				// The Sport schwer pick.
 				geheimesWort = sportSchwerTemp [randIndex];
@@ -1653,7 +1652,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, staedteLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, staedteLeichtTemp.Count);
 
 				geheimesWort = staedteLeichtTemp [randIndex];
 
@@ -1677,7 +1676,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, staedteNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, staedteNormalTemp.Count);
 
 				geheimesWort = staedteNormalTemp [randIndex];
 
@@ -1699,7 +1698,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, staedteSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, staedteSchwerTemp.Count);
 
 				// The Staedte schwer pick.
 				geheimesWort = staedteSchwerTemp [randIndex];
@@ -1731,7 +1730,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace 3 words remain here.
-				randIndex = Random.Range (0, suessigkeitenLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, suessigkeitenLeichtTemp.Count);
 
 				geheimesWort = suessigkeitenLeichtTemp [randIndex];
 
@@ -1753,7 +1752,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, suessigkeitenNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, suessigkeitenNormalTemp.Count);
 
 				geheimesWort = suessigkeitenNormalTemp [randIndex];
 
@@ -1775,7 +1774,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, suessigkeitenSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, suessigkeitenSchwerTemp.Count);
 
 				// The Suessigkeiten schwer pick.
 				geheimesWort = suessigkeitenSchwerTemp [randIndex];
@@ -1808,7 +1807,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 				}
 
 				// In that trace one word remains, so the length read here is 1.
-				randIndex = Random.Range (0, tiereLeichtTemp.ToArray ().Length);
+				randIndex = Random.Range (0, tiereLeichtTemp.Count);
 
 				geheimesWort = tiereLeichtTemp [randIndex];
 
@@ -1832,7 +1831,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 
 				}
 
-				randIndex = Random.Range (0, tiereNormalTemp.ToArray ().Length);
+				randIndex = Random.Range (0, tiereNormalTemp.Count);
 
 				geheimesWort = tiereNormalTemp [randIndex];
 
@@ -1854,7 +1853,7 @@ public partial class WoerterMngrScript : MonoBehaviour
 					}
 				}
 
-				randIndex = Random.Range (0, tiereSchwerTemp.ToArray ().Length);
+				randIndex = Random.Range (0, tiereSchwerTemp.Count);
 
 				// The last assignment in the chain.
 				geheimesWort = tiereSchwerTemp [randIndex];

@@ -45,7 +45,7 @@ public class ExitChooseKategorie : MonoBehaviour {
 	void exitThis() {
 		
 		
-		GameObject main = Instantiate(MainMenuGO) as GameObject; 
+		GameObject main = Instantiate(MainMenuGO); 
 		main.transform.localPosition = new Vector3(10, -1.06f, 0);
 		
 		iTween.MoveTo(transform.parent.gameObject, iTween.Hash("easetype","easeInBack", "x",-9.35f, "time",0.4f, "oncomplete","destroyThis", "oncompletetarget",gameObject));

@@ -83,7 +83,7 @@ public class ExitGameView : MonoBehaviour {
 		}
 		
 		GameObject ng;
-		ng = Instantiate(MainMenuGO) as GameObject;
+		ng = Instantiate(MainMenuGO);
 		ng.transform.localPosition = new Vector3(10f,-1.06f,0f);
 		
 		iTween.MoveTo(transform.parent.parent.gameObject, iTween.Hash(

@@ -27,7 +27,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
         float spielskatSchwerProz = 0;
         switch (AktKat){
         case "Berufe":
-            GameObject BerufGO = Instantiate(Kategorien[0]) as GameObject;
+            GameObject BerufGO = Instantiate(Kategorien[0]);
             BerufGO.transform.localPosition = new Vector3(BerufGO.transform.position.x + 10, BerufGO.transform.position.y, 0);
             BerufGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -45,7 +45,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.berufeSchwer.Length;
             break;
         case "Comics":
-            GameObject ComicGO = Instantiate(Kategorien[1]) as GameObject;
+            GameObject ComicGO = Instantiate(Kategorien[1]);
             ComicGO.transform.localPosition = new Vector3(ComicGO.transform.position.x + 10, ComicGO.transform.position.y, 0);
             ComicGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -63,7 +63,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.comicsSchwer.Length;
             break;
         case "Computer":
-            GameObject ComputerGO = Instantiate(Kategorien[2]) as GameObject;
+            GameObject ComputerGO = Instantiate(Kategorien[2]);
             ComputerGO.transform.localPosition = new Vector3(ComputerGO.transform.position.x + 10, ComputerGO.transform.position.y, 0);
             ComputerGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -81,7 +81,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.computerSchwer.Length;
             break;
         case "DStaedte":
-            GameObject DStaedteGO = Instantiate(Kategorien[3]) as GameObject;
+            GameObject DStaedteGO = Instantiate(Kategorien[3]);
             DStaedteGO.transform.localPosition = new Vector3(DStaedteGO.transform.position.x + 10, DStaedteGO.transform.position.y, 0);
             DStaedteGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -99,7 +99,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.dstaedteSchwer.Length;
             break;
         case "Film":
-            GameObject FilmGO = Instantiate(Kategorien[4]) as GameObject;
+            GameObject FilmGO = Instantiate(Kategorien[4]);
             FilmGO.transform.localPosition = new Vector3(FilmGO.transform.position.x + 10, FilmGO.transform.position.y, 0);
             FilmGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -117,7 +117,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.filmSchwer.Length;
             break;
         case "Fussball":
-            GameObject FussballGO = Instantiate(Kategorien[5]) as GameObject;
+            GameObject FussballGO = Instantiate(Kategorien[5]);
             FussballGO.transform.localPosition = new Vector3(FussballGO.transform.position.x + 10, FussballGO.transform.position.y, 0);
             FussballGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -135,7 +135,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.fussballSchwer.Length;
             break;
         case "Geschichte":
-            GameObject GeschichteGO = Instantiate(Kategorien[6]) as GameObject;
+            GameObject GeschichteGO = Instantiate(Kategorien[6]);
             GeschichteGO.transform.localPosition = new Vector3(GeschichteGO.transform.position.x + 10, GeschichteGO.transform.position.y, 0);
             GeschichteGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -153,7 +153,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.geschichteSchwer.Length;
             break;
         case "Koerper":
-            GameObject KoerperGO = Instantiate(Kategorien[7]) as GameObject;
+            GameObject KoerperGO = Instantiate(Kategorien[7]);
             KoerperGO.transform.localPosition = new Vector3(KoerperGO.transform.position.x + 10, KoerperGO.transform.position.y, 0);
             KoerperGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -171,7 +171,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.koerperSchwer.Length;
             break;
         case "Laender":
-            GameObject LaenderGO = Instantiate(Kategorien[8]) as GameObject;
+            GameObject LaenderGO = Instantiate(Kategorien[8]);
             LaenderGO.transform.localPosition = new Vector3(LaenderGO.transform.position.x + 10, LaenderGO.transform.position.y, 0);
             LaenderGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -189,7 +189,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.laenderSchwer.Length;
             break;
         case "Marken":
-            GameObject MarkenGO = Instantiate(Kategorien[9]) as GameObject;
+            GameObject MarkenGO = Instantiate(Kategorien[9]);
             MarkenGO.transform.localPosition = new Vector3(MarkenGO.transform.position.x + 10, MarkenGO.transform.position.y, 0);
             MarkenGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -207,7 +207,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.markenSchwer.Length;
             break;
         case "Mode":
-            GameObject ModeGO = Instantiate(Kategorien[10]) as GameObject;
+            GameObject ModeGO = Instantiate(Kategorien[10]);
             ModeGO.transform.localPosition = new Vector3(ModeGO.transform.position.x + 10, ModeGO.transform.position.y, 0);
             ModeGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -225,7 +225,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.modeSchwer.Length;
             break;
         case "Musiker":
-            GameObject MusikerGO = Instantiate(Kategorien[11]) as GameObject;
+            GameObject MusikerGO = Instantiate(Kategorien[11]);
             MusikerGO.transform.localPosition = new Vector3(MusikerGO.transform.position.x + 10, MusikerGO.transform.position.y, 0);
             MusikerGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -243,7 +243,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.musikerSchwer.Length;
             break;
         case "Nahrung":
-            GameObject NahrungGO = Instantiate(Kategorien[12]) as GameObject;
+            GameObject NahrungGO = Instantiate(Kategorien[12]);
             NahrungGO.transform.localPosition = new Vector3(NahrungGO.transform.position.x + 10, NahrungGO.transform.position.y, 0);
             NahrungGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -261,7 +261,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.nahrungSchwer.Length;
             break;
         case "Namen":
-            GameObject NamenGO = Instantiate(Kategorien[13]) as GameObject;
+            GameObject NamenGO = Instantiate(Kategorien[13]);
             NamenGO.transform.localPosition = new Vector3(NamenGO.transform.position.x + 10, NamenGO.transform.position.y, 0);
             NamenGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -279,7 +279,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.namenSchwer.Length;
             break;
         case "Naturwissenschaften":
-            GameObject NaturwissenschaftenGO = Instantiate(Kategorien[14]) as GameObject;
+            GameObject NaturwissenschaftenGO = Instantiate(Kategorien[14]);
             NaturwissenschaftenGO.transform.localPosition = new Vector3(NaturwissenschaftenGO.transform.position.x + 10, NaturwissenschaftenGO.transform.position.y, 0);
             NaturwissenschaftenGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -297,7 +297,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.naturwSchwer.Length;
             break;
         case "Pflanzen":
-            GameObject PflanzenGO = Instantiate(Kategorien[15]) as GameObject;
+            GameObject PflanzenGO = Instantiate(Kategorien[15]);
             PflanzenGO.transform.localPosition = new Vector3(PflanzenGO.transform.position.x + 10, PflanzenGO.transform.position.y, 0);
             PflanzenGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -315,7 +315,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.pflanzenSchwer.Length;
             break;
         case "Promis":
-            GameObject PromisGO = Instantiate(Kategorien[16]) as GameObject;
+            GameObject PromisGO = Instantiate(Kategorien[16]);
             PromisGO.transform.localPosition = new Vector3(PromisGO.transform.position.x + 10, PromisGO.transform.position.y, 0);
             PromisGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -333,7 +333,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.promisSchwer.Length;
             break;
         case "Religion":
-            GameObject ReligionGO = Instantiate(Kategorien[17]) as GameObject;
+            GameObject ReligionGO = Instantiate(Kategorien[17]);
             ReligionGO.transform.localPosition = new Vector3(ReligionGO.transform.position.x + 10, ReligionGO.transform.position.y, 0);
             ReligionGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -351,7 +351,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.religionSchwer.Length;
             break;
         case "Sport":
-            GameObject SportGO = Instantiate(Kategorien[18]) as GameObject;
+            GameObject SportGO = Instantiate(Kategorien[18]);
             SportGO.transform.localPosition = new Vector3(SportGO.transform.position.x + 10, SportGO.transform.position.y, 0);
             SportGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -369,7 +369,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.sportSchwer.Length;
             break;
         case "Staedte":
-            GameObject StaedteGO = Instantiate(Kategorien[19]) as GameObject;
+            GameObject StaedteGO = Instantiate(Kategorien[19]);
             StaedteGO.transform.localPosition = new Vector3(StaedteGO.transform.position.x + 10, StaedteGO.transform.position.y, 0);
             StaedteGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -387,7 +387,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.staedteSchwer.Length;
             break;
         case "Suessigkeiten":
-            GameObject SuessigkeitenGO = Instantiate(Kategorien[20]) as GameObject;
+            GameObject SuessigkeitenGO = Instantiate(Kategorien[20]);
             SuessigkeitenGO.transform.localPosition = new Vector3(SuessigkeitenGO.transform.position.x + 10, SuessigkeitenGO.transform.position.y, 0);
             SuessigkeitenGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -405,7 +405,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
             spielskatSchwerGesamt = _woerterMngr.suessigkeitenSchwer.Length;
             break;
         case "Tiere":
-            GameObject TiereGO = Instantiate(Kategorien[21]) as GameObject;
+            GameObject TiereGO = Instantiate(Kategorien[21]);
             TiereGO.transform.localPosition = new Vector3(TiereGO.transform.position.x + 10, TiereGO.transform.position.y, 0);
             TiereGO.transform.SetParent(transform.parent);
             //Erstellte dateien
@@ -469,7 +469,7 @@ public class ExitSchwierigkeitsgrad : MonoBehaviour {
     }
 
     void exitThis(){
-        GameObject KatGO = Instantiate(ChooseKatGO) as GameObject;
+        GameObject KatGO = Instantiate(ChooseKatGO);
         KatGO.transform.localPosition = new Vector3(10, 0, 0);
         iTween.MoveTo(transform.parent.gameObject, iTween.Hash("easetype", "easeInBack", "x", -9.35f, "time", 0.4f, "oncomplete", "destroyThis", "oncompletetarget", gameObject));
     }

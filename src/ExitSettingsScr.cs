@@ -28,7 +28,7 @@ public class ExitSettingsScr : MonoBehaviour {
 	}
 
     void exitThis(){
-        GameObject MenuGO = Instantiate(MainMenuGO) as GameObject;
+        GameObject MenuGO = Instantiate(MainMenuGO);
         MenuGO.transform.localPosition = new Vector3(10, -1.06f, 0);
         iTween.MoveTo(transform.parent.gameObject, iTween.Hash("easetype", "easeInBack", "x", -9.35f, "time", 0.4f, "oncomplete", "destroyThis", "oncompletetarget", gameObject));
     }

@@ -46,7 +46,7 @@ public class GameBack : MonoBehaviour
     }
 
     void loadMenu() {
-        GameObject menuGO = (GameObject)Instantiate(MenuGO);
+        GameObject menuGO = Instantiate(MenuGO);
         menuGO.transform.localPosition = new Vector3(10.0f, -1.06f, 0.0f);
 
         iTween.MoveTo(transform.parent.parent.gameObject,

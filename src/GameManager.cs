@@ -314,7 +314,7 @@ public class GameManager : MonoBehaviour {
                         } else if (s == "ñ") {
                             go = _buchstaben[31];
                         }
-                        GameObject gogo = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                        GameObject gogo = Instantiate(go, buchstabePos, transform.rotation);
                         gogo.transform.localScale = new Vector3(0, 0, 0);
                         gogo.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(gogo, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countCorrect, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -396,7 +396,7 @@ public class GameManager : MonoBehaviour {
                             } else if (s == "ñ") {
                                 go = _buchstaben[31];
                             }
-                            GameObject gogo = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                            GameObject gogo = Instantiate(go, buchstabePos, transform.rotation);
                             gogo.transform.localScale = new Vector3(0, 0, 0);
                             gogo.transform.SetParent(_richtigeBuchstaben.transform);
                             iTween.ScaleTo(gogo, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countCorrect, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -487,7 +487,7 @@ public class GameManager : MonoBehaviour {
                         } else if (s == "ñ") {
                             go = _buchstaben[31];
                         }
-                        GameObject gogo = (GameObject)Instantiate(go, buchstabePos, transform.rotation);
+                        GameObject gogo = Instantiate(go, buchstabePos, transform.rotation);
                         gogo.transform.localScale = new Vector3(0, 0, 0);
                         gogo.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(gogo, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countCorrect, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -513,10 +513,10 @@ public class GameManager : MonoBehaviour {
                     _galg8.SetActive(false);
                     _galg9.SetActive(false);
                     _galg10.SetActive(false);
-                    GameObject freude = (GameObject)Instantiate(MaennchenFreudeGO);
+                    GameObject freude = Instantiate(MaennchenFreudeGO);
                     freude.transform.position = _maennchen1.transform.position;
                     freude.transform.SetParent(gameObject.transform);
-                    GameObject freude2 = (GameObject)Instantiate(MaennchenFreudeGO2);
+                    GameObject freude2 = Instantiate(MaennchenFreudeGO2);
                     freude2.transform.SetParent(gameObject.transform);
                     _maennchen1.SetActive(false);
                     won = true;
@@ -547,10 +547,10 @@ public class GameManager : MonoBehaviour {
                     _galg8.SetActive(false);
                     _galg9.SetActive(false);
                     _galg10.SetActive(false);
-                    GameObject freude = (GameObject)Instantiate(MaennchenFreudeGO);
+                    GameObject freude = Instantiate(MaennchenFreudeGO);
                     freude.transform.position = _maennchen1.transform.position;
                     freude.transform.SetParent(gameObject.transform);
-                    GameObject freude2 = (GameObject)Instantiate(MaennchenFreudeGO2);
+                    GameObject freude2 = Instantiate(MaennchenFreudeGO2);
                     freude2.transform.SetParent(gameObject.transform);
                     _maennchen1.SetActive(false);
                     won = true;
@@ -978,7 +978,7 @@ public class GameManager : MonoBehaviour {
         if (GameObject.Find("BackBtn") != null) {
             iTween.MoveTo(GameObject.Find("BackBtn"), iTween.Hash("easetype", "easeInBack", "x", -9.35f, "time", 0.4f));
         }
-        GameObject go = (GameObject)Instantiate(KategDurchgespielt);
+        GameObject go = Instantiate(KategDurchgespielt);
         go.transform.SetParent(transform.parent);
         go.transform.localPosition = new Vector3(10, -0.67f, 0);
     }
@@ -1705,7 +1705,7 @@ public class GameManager : MonoBehaviour {
             if (countKristalle > gesuchtesWortArr[0].Length + gesuchtesWortArr[1].Length) {
                 checkErfolgKatFreigeschalten();
                 if (!CheckKategorieDurch()) {
-                    GameObject go2 = (GameObject)Instantiate(GewonnenGO);
+                    GameObject go2 = Instantiate(GewonnenGO);
                     go2.transform.localPosition = new Vector3(10, 0, 0);
                     go2.transform.SetParent(transform.parent);
                 }
@@ -1713,7 +1713,7 @@ public class GameManager : MonoBehaviour {
         } else if (countKristalle > gesuchtesWortArr[0].Length) {
             checkErfolgKatFreigeschalten();
             if (!CheckKategorieDurch()) {
-                GameObject go2 = (GameObject)Instantiate(GewonnenGO);
+                GameObject go2 = Instantiate(GewonnenGO);
                 go2.transform.localPosition = new Vector3(10, 0, 0);
                 go2.transform.SetParent(transform.parent);
             }
@@ -1822,7 +1822,7 @@ public class GameManager : MonoBehaviour {
     }
 
     void addKristall(GameObject go) {
-        GameObject go2 = (GameObject)Instantiate(_kristall, new Vector3(go.transform.position.x, go.transform.transform.position.y, 0f),
+        GameObject go2 = Instantiate(_kristall, new Vector3(go.transform.position.x, go.transform.position.y, 0f),
                         transform.rotation);
         go2.transform.SetParent(transform.parent);
         iTween.MoveTo(go2, iTween.Hash("easetype", "linear", "x", -0.73f, "y", 4.52f, "time", 0.4f, "oncomplete", "destroyKristall", "oncompletetarget", gameObject, "oncompleteparams", go2));
@@ -1887,7 +1887,7 @@ public class GameManager : MonoBehaviour {
         }
         if (anzahlVersuche == 0) {
             _galg10.SetActive(true);
-            GameObject traurig = (GameObject)Instantiate(MaennchenWeinenGO);
+            GameObject traurig = Instantiate(MaennchenWeinenGO);
             traurig.transform.position = _maennchen1.transform.position;
             traurig.transform.SetParent(gameObject.transform);
             _maennchen1.SetActive(false);
@@ -1903,7 +1903,7 @@ public class GameManager : MonoBehaviour {
             if (PlayerPrefs.GetInt("SoundAnAus") == 1) {
                 AudioSource.PlayClipAtPoint(verlorenSnd, transform.position);
             }
-            GameObject go2 = (GameObject)Instantiate(GewonnenGO);
+            GameObject go2 = Instantiate(GewonnenGO);
             go2.transform.localPosition = new Vector3(10, 0, 0);
             go2.transform.SetParent(transform.parent);
 
@@ -1981,7 +1981,7 @@ public class GameManager : MonoBehaviour {
 
                         string buchstabeNummer = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go3 = go != null ? (GameObject)Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
+                        GameObject go3 = go != null ? Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
                         go3.transform.localScale = new Vector3(0, 0, 0);
                         go3.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -2058,7 +2058,7 @@ public class GameManager : MonoBehaviour {
                         }
                         string buchstabeNummer = "buchstabe" + (k + 14).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go3 = go != null ? (GameObject)Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
+                        GameObject go3 = go != null ? Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
                         go3.transform.localScale = new Vector3(0, 0, 0);
                         go3.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));
@@ -2137,7 +2137,7 @@ public class GameManager : MonoBehaviour {
                         }
                         string buchstabeNummer = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabePos = GameObject.Find(buchstabeNummer).transform.position;
-                        GameObject go3 = go != null ? (GameObject)Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
+                        GameObject go3 = go != null ? Instantiate(go, buchstabePos, transform.rotation) : new GameObject();
                         go3.transform.localScale = new Vector3(0, 0, 0);
                         go3.transform.SetParent(_richtigeBuchstaben.transform);
                         iTween.ScaleTo(go3, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countWrong, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", gameObject));

@@ -334,7 +334,7 @@ public class GameManagerMP : MonoBehaviour
 							buchstaben = _buchstaben[31];
 						}
 
-                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject;
+                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation);
 
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
 
@@ -428,7 +428,7 @@ public class GameManagerMP : MonoBehaviour
 								buchstaben = _buchstaben[31];
 							}
 
-                            GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject;
+                            GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation);
 
                             zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
 
@@ -536,7 +536,7 @@ public class GameManagerMP : MonoBehaviour
 						}
 
 
-                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject;
+                        GameObject zielObj = Instantiate(buchstaben, buchstabenZielPos, transform.rotation);
 
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
 
@@ -569,11 +569,11 @@ public class GameManagerMP : MonoBehaviour
                     _galg9.SetActive(false);
                     _galg10.SetActive(false);
 
-                    GameObject happy1 = Instantiate(MaennchenFreudeGO) as GameObject;
+                    GameObject happy1 = Instantiate(MaennchenFreudeGO);
                     happy1.transform.position = _maennchen1.transform.position;
                     happy1.transform.SetParent(this.transform);
 
-                    GameObject happy2 = Instantiate(MaennchenFreudeGO2) as GameObject;
+                    GameObject happy2 = Instantiate(MaennchenFreudeGO2);
                     happy2.transform.SetParent(this.transform);
 
                     _maennchen1.SetActive(false);
@@ -612,11 +612,11 @@ public class GameManagerMP : MonoBehaviour
                     _galg9.SetActive(false);
                     _galg10.SetActive(false);
 
-                    GameObject happy1 = Instantiate(MaennchenFreudeGO) as GameObject;
+                    GameObject happy1 = Instantiate(MaennchenFreudeGO);
                     happy1.transform.position = _maennchen1.transform.position;
                     happy1.transform.SetParent(this.transform);
 
-                    GameObject happy2 = Instantiate(MaennchenFreudeGO2) as GameObject;
+                    GameObject happy2 = Instantiate(MaennchenFreudeGO2);
                     happy2.transform.SetParent(this.transform);
 
                     _maennchen1.SetActive(false);
@@ -670,7 +670,7 @@ public class GameManagerMP : MonoBehaviour
             if (countKristalle > gesuchtesWortArr[0].Length + gesuchtesWortArr[1].Length)
             {
 
-                PlayerPrefs.SetInt("Kristalle" + aktuelleRunde.ToString(), (int)_gesammelteKristalle);
+                PlayerPrefs.SetInt("Kristalle" + aktuelleRunde.ToString(), _gesammelteKristalle);
                 PlayerPrefs.Save();
 
                 aktuelleRunde++;
@@ -678,7 +678,7 @@ public class GameManagerMP : MonoBehaviour
                 PlayerPrefs.SetInt("AktuelleRunde", aktuelleRunde);
                 PlayerPrefs.Save();
 
-                GameObject gw = Instantiate(GewonnenGO) as GameObject;
+                GameObject gw = Instantiate(GewonnenGO);
 				gw.transform.localPosition = new Vector3(10f, 0f, 0f);
 				gw.transform.SetParent(this.transform.parent);
             }
@@ -686,7 +686,7 @@ public class GameManagerMP : MonoBehaviour
         else if (countKristalle > gesuchtesWortArr[0].Length)
         {
 
-            PlayerPrefs.SetInt("Kristalle" + aktuelleRunde.ToString(), (int)_gesammelteKristalle);
+            PlayerPrefs.SetInt("Kristalle" + aktuelleRunde.ToString(), _gesammelteKristalle);
             PlayerPrefs.Save();
 
 			aktuelleRunde++;
@@ -694,7 +694,7 @@ public class GameManagerMP : MonoBehaviour
 			PlayerPrefs.SetInt("AktuelleRunde", aktuelleRunde);
 			PlayerPrefs.Save();
 
-			GameObject gw = Instantiate(GewonnenGO) as GameObject;
+			GameObject gw = Instantiate(GewonnenGO);
 			gw.transform.localPosition = new Vector3(10f, 0f, 0f);
 			gw.transform.SetParent(this.transform.parent);
         }
@@ -702,7 +702,7 @@ public class GameManagerMP : MonoBehaviour
 
 	void addKristall(GameObject go)
 	{
-		GameObject kristallObj = Instantiate(_kristall, new Vector3(go.transform.position.x, go.transform.transform.position.y, 0f), transform.rotation) as GameObject;
+		GameObject kristallObj = Instantiate(_kristall, new Vector3(go.transform.position.x, go.transform.position.y, 0f), transform.rotation);
 
 		kristallObj.transform.SetParent(this.transform.parent);
 
@@ -803,7 +803,7 @@ public class GameManagerMP : MonoBehaviour
 		{
 			_galg10.SetActive(true);
 
-            GameObject unhappy = Instantiate(MaennchenWeinenGO) as GameObject;
+            GameObject unhappy = Instantiate(MaennchenWeinenGO);
             unhappy.transform.position = _maennchen1.transform.position;
             unhappy.transform.SetParent(this.transform);
 
@@ -835,7 +835,7 @@ public class GameManagerMP : MonoBehaviour
 				AudioSource.PlayClipAtPoint(verlorenSnd, transform.position);
 			}
 
-			GameObject gw = Instantiate(GewonnenGO) as GameObject;
+			GameObject gw = Instantiate(GewonnenGO);
 			gw.transform.localPosition = new Vector3(10f, 0f, 0f);
 			gw.transform.SetParent(this.transform.parent);
 
@@ -918,7 +918,7 @@ public class GameManagerMP : MonoBehaviour
 
                         string ziel = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject : new GameObject();
+                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) : new GameObject();
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
@@ -1000,7 +1000,7 @@ public class GameManagerMP : MonoBehaviour
 
                         string ziel = "buchstabe" + (i + 14).ToString();
                         Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject : new GameObject();
+                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) : new GameObject();
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
@@ -1085,7 +1085,7 @@ public class GameManagerMP : MonoBehaviour
 
                         string ziel = "buchstabe" + (i + 1).ToString();
                         Vector3 buchstabenZielPos = GameObject.Find(ziel).transform.position;
-                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) as GameObject : new GameObject();
+                        GameObject zielObj = buchstaben != null ? Instantiate(buchstaben, buchstabenZielPos, transform.rotation) : new GameObject();
                         zielObj.transform.localScale = new Vector3(0f, 0f, 0f);
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 

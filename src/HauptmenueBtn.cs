@@ -34,7 +34,7 @@ public class HauptmenueBtn : MonoBehaviour {
 	}
 	
 	void loadZiel() {
-		GameObject zielGo = (GameObject)Instantiate (ZielGO);
+		GameObject zielGo = Instantiate (ZielGO);
 		zielGo.transform.localPosition = new Vector3 (10f, 0f, 0f);
 		iTween.MoveTo (transform.parent.gameObject,iTween.Hash ("easetype", "easeInBack", "x", -9.35f, "time", .4f,"oncomplete", "destroyThis", "oncompletetarget", gameObject));
 	}

@@ -26,7 +26,7 @@ public class KategorieController : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find ("ChooseKategorie(Clone)"),iTween.Hash ("easetype", "easeInBack", "y", -8f, "time", .4f));
 
 			if (GameObject.Find ("HinweisZuWenigKristalle(Clone)")==null) {
-				GameObject hinweis = (GameObject)Instantiate (HinweisZuWenigKristalle);
+				GameObject hinweis = Instantiate (HinweisZuWenigKristalle);
 				hinweis.transform.localPosition = new Vector3 (0f, 8f, 0f);
 				string keyKat = s;
 				switch (s){
@@ -112,7 +112,7 @@ public class KategorieController : MonoBehaviour {
 
 	void LoadChooseSchwierigkeit() {
 		Destroy (GameObject.Find ("ChooseKategorie(Clone)"));
-		GameObject sch = (GameObject) Instantiate(ChooseSchwierigkeit);
+		GameObject sch = Instantiate(ChooseSchwierigkeit);
 		sch.transform.localPosition = new Vector3(10f,.53f,0f);
 	}
 }

@@ -285,7 +285,7 @@ public class KategorieNochEinmal : MonoBehaviour {
 	}
 	void destroyThis() {
 		DestroyImmediate(transform.parent.parent.gameObject);
-		GameObject nextGame = (GameObject)Instantiate(NextGameGO);
+		GameObject nextGame = Instantiate(NextGameGO);
 		nextGame.transform.localPosition = new Vector3(10f,0f,0);
 	}
 

@@ -9,7 +9,7 @@ public class MainControllerScr : MonoBehaviour {
 			PlayerPrefs.SetInt ("SoundAnAus",1);
 			PlayerPrefs.Save();
 		}
-		GameObject start = (GameObject)Instantiate (MainMenuGO); 
+		GameObject start = Instantiate (MainMenuGO); 
 		start.transform.localPosition = new Vector3 (10f,-1.06f,0f); 
 	}
 

@@ -34,7 +34,7 @@ public class MehrSpieleBtn : MonoBehaviour {
 	}
 	
 	void loadMehrSpiele() {
-		GameObject mehrspGo = (GameObject)Instantiate (MehrSpieleGO);
+		GameObject mehrspGo = Instantiate (MehrSpieleGO);
 		mehrspGo.transform.localPosition = new Vector3 (10f, .48f, 0f);
 		iTween.MoveTo (transform.parent.gameObject,iTween.Hash ("easetype", "easeInBack", "x", -9.35f, "time", .4f,"oncomplete", "destroyThis", "oncompletetarget", gameObject));
 	}

@@ -17,7 +17,7 @@ public class SchwierigkeitController : MonoBehaviour {
 
 	void LoadGameView() {
 		Destroy (GameObject.Find ("ChooseSchwierigkeit(Clone)"));
-		GameObject game = (GameObject) Instantiate(GameViewGO);
+		GameObject game = Instantiate(GameViewGO);
 		game.transform.localPosition = new Vector3(10f,0f,0f);
 	}
 }

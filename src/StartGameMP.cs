@@ -5,23 +5,23 @@
  * chains iTween callbacks. The punch-scale ends in loadGameMP, which spawns StartGameMPGO and
  * slides the parent away, and that move ends in destroyThis.
  */
-using System.Collections.Generic; //List
+using UnityEngine;
 
-public class StartGameMP : UnityEngine.MonoBehaviour {
+public class StartGameMP : MonoBehaviour {
 	
 	/***VARIABLEN***/
 	//wurde BoxCollider betätigt
 	private bool wasClicked;
 	//Sound
-	public UnityEngine.AudioClip audioFile;
+	public AudioClip audioFile;
 	//SpriteRenderer
-	private UnityEngine.SpriteRenderer sprRend;
+	private SpriteRenderer sprRend;
 	//Sprites
-	public UnityEngine.Sprite spDefault;
-	public UnityEngine.Sprite spPressed;
+	public Sprite spDefault;
+	public Sprite spPressed;
 	
 	//Ziel-GameObject
-	public UnityEngine.GameObject StartGameMPGO;
+	public GameObject StartGameMPGO;
 
 	/// <summary>
 	/// Looks up NextMPWortBg once by name, so the sprite swaps and the punch animation both act on
@@ -29,7 +29,7 @@ public class StartGameMP : UnityEngine.MonoBehaviour {
 	/// </summary>
 	void Start () {
 		//SpriteRenderer-Component aussuchen
-		sprRend = UnityEngine.GameObject.Find("NextMPWortBg").GetComponent<UnityEngine.SpriteRenderer>();
+		sprRend = GameObject.Find("NextMPWortBg").GetComponent<SpriteRenderer>();
 	}//Ende Start()
 	
 	//Wenn reagiert wird, dann Animation
@@ -45,40 +45,40 @@ public class StartGameMP : UnityEngine.MonoBehaviour {
 
 		if (wasClicked) {
 			//Sound
-			if (UnityEngine.PlayerPrefs.GetInt("SoundAnAus")==1) {
+			if (PlayerPrefs.GetInt("SoundAnAus")==1) {
 				// Sound plays only when SoundAnAus is exactly 1; GetInt gives 0 for a missing key,
 				// so there is no sound until the setting is saved.
-				UnityEngine.AudioSource.PlayClipAtPoint(audioFile, this.transform.position);
+				AudioSource.PlayClipAtPoint(audioFile, this.transform.position);
 			}
 			//nur wenn noch kein Key angelegt ist...
-			if (!UnityEngine.PlayerPrefs.HasKey("AktuelleRunde")) {
+			if (!PlayerPrefs.HasKey("AktuelleRunde")) {
 				//sicherheitshalber alle Keys löschen
-				UnityEngine.PlayerPrefs.DeleteKey("Kristalle1");
-				UnityEngine.PlayerPrefs.DeleteKey("Kristalle2");
-				UnityEngine.PlayerPrefs.DeleteKey("Kristalle3");
-				UnityEngine.PlayerPrefs.DeleteKey("Kristalle4");	
-				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele1");
-				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele2");
-				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele3");
-				UnityEngine.PlayerPrefs.DeleteKey("AnzahlSpiele4");
+				PlayerPrefs.DeleteKey("Kristalle1");
+				PlayerPrefs.DeleteKey("Kristalle2");
+				PlayerPrefs.DeleteKey("Kristalle3");
+				PlayerPrefs.DeleteKey("Kristalle4");	
+				PlayerPrefs.DeleteKey("AnzahlSpiele1");
+				PlayerPrefs.DeleteKey("AnzahlSpiele2");
+				PlayerPrefs.DeleteKey("AnzahlSpiele3");
+				PlayerPrefs.DeleteKey("AnzahlSpiele4");
 				//wird das Wort in einer neuen AktRunde gegeben?
-				UnityEngine.PlayerPrefs.SetInt("SpielerWortGegeben", 1);
+				PlayerPrefs.SetInt("SpielerWortGegeben", 1);
 				//aktuelle Runde auf 1 stellen
-				UnityEngine.PlayerPrefs.SetInt("AktuelleRunde", 1);
+				PlayerPrefs.SetInt("AktuelleRunde", 1);
 				// Saving here writes the reset at once; a round already running skips the whole
 				// block and keeps its scores.
-				UnityEngine.PlayerPrefs.Save();
+				PlayerPrefs.Save();
 			}//Ende if-Abfrage
 			
 			/*** Starte Level ***/
 			//Boxcollider löschen
-			UnityEngine.Object.Destroy(GetComponent<UnityEngine.BoxCollider2D>());
+			Destroy(GetComponent<BoxCollider2D>());
 			//animiere Wort-Hintergrund
-			iTween.PunchScale(UnityEngine.GameObject.Find("NextMPWortBg"), iTween.Hash("y", 0.3f, "x", 0.35f, "time", 0.4f, "oncomplete", "loadGameMP", "oncompletetarget", this.gameObject));
+			iTween.PunchScale(GameObject.Find("NextMPWortBg"), iTween.Hash("y", 0.3f, "x", 0.35f, "time", 0.4f, "oncomplete", "loadGameMP", "oncompletetarget", this.gameObject));
 			//setze Sprite auf Standard zurück
 			sprRend.sprite = spDefault;
 			//setze Galgenmaennchen-Kopf wieder ein
-			iTween.MoveTo(UnityEngine.GameObject.Find("GalgenmaennchenTxt"), iTween.Hash("easetype", "easeOutElastic", "y", 5.85f, "time", 0.8f));
+			iTween.MoveTo(GameObject.Find("GalgenmaennchenTxt"), iTween.Hash("easetype", "easeOutElastic", "y", 5.85f, "time", 0.8f));
 		}//Ende wasClicked
 	}//Ende OnMouseUp()
 
@@ -86,9 +86,9 @@ public class StartGameMP : UnityEngine.MonoBehaviour {
 	private void loadGameMP () {
 
 		//instantiate GameObject und speicher GO in Variable
-		var newStartGameMPGO = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(StartGameMPGO);
+		var newStartGameMPGO = Instantiate(StartGameMPGO);
 		//Position setzen
-		newStartGameMPGO.transform.localPosition = new UnityEngine.Vector3(10f, 0f,0f);
+		newStartGameMPGO.transform.localPosition = new Vector3(10f, 0f,0f);
 		//Ziel-Scene verabschiedet sich
 		iTween.MoveTo(this.transform.parent.gameObject, iTween.Hash("easetype", "easeInBack", "x", -9.35f, "time", 0.4f, "oncomplete", "destroyThis", "oncompletetarget", this.gameObject));
 
@@ -97,7 +97,7 @@ public class StartGameMP : UnityEngine.MonoBehaviour {
 	//lösche übergeordnetes GO
 	private void destroyThis () {
 		//übergeordnetes Ziel-GO löschen
-		UnityEngine.Object.Destroy(this.transform.parent.gameObject);
+		Destroy(this.transform.parent.gameObject);
 	}//Ende destroyThis
 	
 	//Wenn Maus wegzieht ohne auszulösen

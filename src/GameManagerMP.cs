@@ -157,23 +157,23 @@ public class GameManagerMP : MonoBehaviour
 		_kristallText.text = PlayerPrefs.GetInt("Kristalle" + aktuelleRunde.ToString()).ToString();
 		_richtigeBuchstaben = GameObject.Find("RichtigeBuchstaben");
 
-		int val = 0;
+		int anzahlSpiele = 0;
 		if (PlayerPrefs.HasKey("AnzahlSpiele" + aktuelleRunde.ToString()))
 		{
-			val = PlayerPrefs.GetInt("AnzahlSpiele" + aktuelleRunde.ToString());
-			val += 1;
-			PlayerPrefs.SetInt("AnzahlSpiele" + aktuelleRunde.ToString(), val);
+			anzahlSpiele = PlayerPrefs.GetInt("AnzahlSpiele" + aktuelleRunde.ToString());
+			anzahlSpiele += 1;
+			PlayerPrefs.SetInt("AnzahlSpiele" + aktuelleRunde.ToString(), anzahlSpiele);
 			PlayerPrefs.Save();
 		}
 		else
 		{
-			val = 1;
-			PlayerPrefs.SetInt("AnzahlSpiele" + aktuelleRunde.ToString(), val);
+			anzahlSpiele = 1;
+			PlayerPrefs.SetInt("AnzahlSpiele" + aktuelleRunde.ToString(), anzahlSpiele);
 			PlayerPrefs.Save();
 		}
 
-		string val2 = PlayerPrefs.GetString("NameSpieler" + aktuelleRunde.ToString());
-		GameObject.Find("SpielerText").GetComponent<Text>().text = val2;
+		string nameSpieler = PlayerPrefs.GetString("NameSpieler" + aktuelleRunde.ToString());
+		GameObject.Find("SpielerText").GetComponent<Text>().text = nameSpieler;
 
 		setKatWort();
 
@@ -250,7 +250,7 @@ public class GameManagerMP : MonoBehaviour
 				string s1 = gesuchtesWortArr[0].ToLower();
 				string s2 = gesuchtesWortArr[1].ToLower();
 
-				int val = 0;
+				int countCorrect = 0;
 
 
 				for (int i = 0; i < gesuchtesWortArr[0].Length; i++)
@@ -340,9 +340,9 @@ public class GameManagerMP : MonoBehaviour
 
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
-                        iTween.ScaleTo(zielObj, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * val, "time", 0.4f, "onstart","playFoundSnd", "onstarttarget", this.gameObject));
+                        iTween.ScaleTo(zielObj, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countCorrect, "time", 0.4f, "onstart","playFoundSnd", "onstarttarget", this.gameObject));
 
-						val++;
+						countCorrect++;
 
 
 					}
@@ -434,14 +434,14 @@ public class GameManagerMP : MonoBehaviour
 
                             zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
-                            iTween.ScaleTo(zielObj, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * val, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", this.gameObject));
+                            iTween.ScaleTo(zielObj, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countCorrect, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", this.gameObject));
 
-							val++;
+							countCorrect++;
 						}
 					}
 				}
 
-				if (val == 0)
+				if (countCorrect == 0)
 				{
 					if (PlayerPrefs.GetInt("SoundAnAus") == 1)
 					{
@@ -455,7 +455,7 @@ public class GameManagerMP : MonoBehaviour
 
 				string s1 = gesuchtesWortArr[0].ToLower();
 
-				int val = 0;
+				int countCorrect = 0;
 				for (int i = 0; i < gesuchtesWortArr[0].Length; i++)
 				{
 					if (s == s1[i].ToString())
@@ -542,13 +542,13 @@ public class GameManagerMP : MonoBehaviour
 
                         zielObj.transform.SetParent(_richtigeBuchstaben.transform);
 
-                        iTween.ScaleTo(zielObj, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * val, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", this.gameObject));
+                        iTween.ScaleTo(zielObj, iTween.Hash("easetype", "easeOutBounce", "x", 0.4f, "y", 0.38f, "delay", 0.2f * countCorrect, "time", 0.4f, "onstart", "playFoundSnd", "onstarttarget", this.gameObject));
 
-						val++;
+						countCorrect++;
 					}
 				}
 
-				if (val == 0)
+				if (countCorrect == 0)
 				{
 					if (PlayerPrefs.GetInt("SoundAnAus") == 1)
 					{
